@@ -1,0 +1,75 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
+using System.Linq;
+
+
+namespace OBNENO.Extensions
+{
+    public class Security
+    {
+        public static string ConvertToMD5(string sPASSWORD)
+        {
+            MD5CryptoServiceProvider mDesEnryption = new MD5CryptoServiceProvider();
+
+            byte[] buffer = Encoding.UTF8.GetBytes(sPASSWORD);
+
+            buffer = mDesEnryption.ComputeHash(buffer);
+
+            StringBuilder test = new StringBuilder();
+            foreach (byte b in buffer)
+            {
+                test.Append(b.ToString("x2").ToLower());
+            }
+
+            return test.ToString();
+
+        }
+
+        public static string HashPassword(string sPASSWORD)
+        {
+            //Initialise Variables
+            UnicodeEncoding aENCODING = new UnicodeEncoding();
+            byte[] aBYTEPASSWORD = aENCODING.GetBytes(sPASSWORD);
+            MD5CryptoServiceProvider hashingService = new System.Security.Cryptography.MD5CryptoServiceProvider();
+            //Perform hashing on the Password
+            byte[] aBYTEHASHEDPASSWORD = hashingService.ComputeHash(aBYTEPASSWORD);
+            //Assign hashed password to the return string
+            return Convert.ToBase64String(aBYTEHASHEDPASSWORD);
+        }
+
+        public class Encryption
+        {
+            static string myKey = "ENCRYPTION_KEY_PLACEHOLDER";
+            static System.Security.Cryptography.TripleDESCryptoServiceProvider cryptDES3 = new System.Security.Cryptography.TripleDESCryptoServiceProvider();
+            static System.Security.Cryptography.MD5CryptoServiceProvider cryptMD5Hash = new System.Security.Cryptography.MD5CryptoServiceProvider();
+
+            public static string Decrypt(string str)
+            {
+
+                string cryptedString = null;
+
+                return cryptedString;
+
+            }
+
+            public static string Encrypt(string str)
+            {
+                cryptDES3.Key = cryptMD5Hash.ComputeHash(System.Text.Encoding.UTF8.GetBytes(myKey));
+                // Mode of operation. there are other 4 modes.
+                // We choose ECB(Electronic code Book).
+                cryptDES3.Mode = System.Security.Cryptography.CipherMode.ECB;
+                System.Security.Cryptography.ICryptoTransform encrypto = cryptDES3.CreateEncryptor();
+
+
+
+                byte[] plainText = System.Text.Encoding.UTF8.GetBytes(str);
+
+                return Convert.ToBase64String(encrypto.TransformFinalBlock(plainText, 0, plainText.Length));
+            }
+
+        }
+
+    }
+}
