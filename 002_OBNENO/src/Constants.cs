@@ -30,4 +30,8 @@ namespace OBNENO {
         public const int ELECTION_TYPE_GENERAL = 3;
         public const int ELECTION_TYPE_LOCAL = 4;
     }
+
+    public enum VoterVoteStatus {
+        OYVERDI = Constants.VOTE_STATUS_ONLINE_SUCCESS
+    }
 }

@@ -7,9 +7,9 @@ using System.Linq;
 
 namespace OBNENO.Extensions
 {
-    public class Security
+    public static class Security
     {
-        public static string ConvertToMD5(string sPASSWORD)
+        public static string ConvertToMD5(this string sPASSWORD)
         {
             MD5CryptoServiceProvider mDesEnryption = new MD5CryptoServiceProvider();
 
@@ -48,7 +48,12 @@ namespace OBNENO.Extensions
             public static string Decrypt(string str)
             {
 
-                string cryptedString = null;
+                cryptDES3.Key = cryptMD5Hash.ComputeHash(System.Text.Encoding.UTF8.GetBytes(myKey));
+                cryptDES3.Mode = System.Security.Cryptography.CipherMode.ECB;
+                System.Security.Cryptography.ICryptoTransform decrypto = cryptDES3.CreateDecryptor();
+
+                byte[] cipherText = Convert.FromBase64String(str);
+                string cryptedString = System.Text.Encoding.UTF8.GetString(decrypto.TransformFinalBlock(cipherText, 0, cipherText.Length));
 
                 return cryptedString;
 

@@ -701,6 +701,10 @@ namespace OBNENO.Models
 	public class UserStatus : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
+		public const int Approved = OBNENO.Constants.USER_STATUS_ACTIVE;
+		
+		public const int Rejected = OBNENO.Constants.USER_STATUS_DENIED;
+		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		
 		private int _id;

@@ -1,5 +1,4 @@
 using System.Web.Mvc;
-using OBNENO.Areas.eMode.Models;
 using System;
 using System.Web;
 using System.Web.Mvc;
