@@ -219,9 +219,14 @@ namespace SqlServerStandIn
             return end;
         }
 
-        /// <summary>Turns a table script's identity key into SQLite's own, then rewrites it as a query.</summary>
+        /// <summary>
+        /// Turns a script's identity keys, Unicode literals (N'...') and binary literals (0x...) into SQLite's
+        /// own, then rewrites it as a query.
+        /// </summary>
         public static string ScriptToSqlite(string batch)
         {
+            batch = Regex.Replace(batch, @"\bN'", "'");
+            batch = Regex.Replace(batch, @"\b0x([0-9A-Fa-f]+)", "X'$1'");
             batch = Regex.Replace(batch, @"\bINT\s+(NOT\s+NULL\s+)?IDENTITY\s*\(\s*1\s*,\s*1\s*\)(\s+NOT\s+NULL)?\s+PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
             return ToSqlite(batch);
         }

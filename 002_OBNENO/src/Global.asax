@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="OBNENO.MvcApplication" Language="C#" %>
