@@ -22,7 +22,7 @@ fi
 if [ "$(id -u)" = 0 ]; then
   sed -i 's|^#\?Out .*|Out /var/spool/cups-pdf/${USER}|' /etc/cups/cups-pdf.conf
   if ! lpstat -r 2>/dev/null | grep -qx 'scheduler is running'; then
-    /usr/sbin/cupsd
+    /usr/sbin/cupsd || true
     for i in $(seq 50); do lpstat -r 2>/dev/null | grep -qx 'scheduler is running' && break; sleep 0.2; done
   fi
   lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd -o printer-is-shared=false

@@ -3,8 +3,7 @@ using Xunit;
 
 namespace OBNENO.Tests
 {
-    [Collection("app")]
-    public class StartTests
+    public class StartTests : IClassFixture<WebApp>
     {
         private readonly WebApp app;
 

@@ -7,7 +7,6 @@ using System.Net;
 using System.Net.Http;
 using System.Threading;
 using Mono.Data.Sqlite;
-using Xunit;
 
 namespace OBNENO.Tests
 {
@@ -21,14 +20,22 @@ namespace OBNENO.Tests
         public readonly string WebRoot;
         public readonly int Port;
 
-        public WebApp() : this(int.Parse(Environment.GetEnvironmentVariable("OBNENO_TEST_PORT") ?? "18080"), Constants.APPL_MODE_ELECTION)
+        private static int instances;
+
+        /// <summary>Each test class's own instance, in election mode, from port OBNENO_TEST_PORT (18080) on.</summary>
+        public WebApp() : this(NextPort(), Constants.APPL_MODE_ELECTION)
         {
         }
 
-        /// <summary>A second instance, in another ApplicationMode, on a port of its own.</summary>
-        public static WebApp Start(int port, int applicationMode)
+        public static int NextPort()
         {
-            return new WebApp(port, applicationMode);
+            return int.Parse(Environment.GetEnvironmentVariable("OBNENO_TEST_PORT") ?? "18080") + Interlocked.Increment(ref instances);
+        }
+
+        /// <summary>Another instance, in that ApplicationMode.</summary>
+        public static WebApp Start(int applicationMode)
+        {
+            return new WebApp(NextPort(), applicationMode);
         }
 
         private WebApp(int port, int applicationMode)
@@ -103,11 +110,6 @@ namespace OBNENO.Tests
             foreach (string dir in Directory.GetDirectories(from))
                 CopyTree(dir, Path.Combine(to, Path.GetFileName(dir)));
         }
-    }
-
-    [CollectionDefinition("app")]
-    public class AppCollection : ICollectionFixture<WebApp>
-    {
     }
 
     /// <summary>A browser's session: cookies kept, redirects followed and recorded.</summary>

@@ -133,15 +133,16 @@ namespace OBNENO.Areas.eMode.Controllers
                 
                 CollectedVote vote = null;
                 // Party votes and candidate votes are separate rows per ballot box and candidate
-                // type; the null on the other id column keeps them apart.
+                // type; the null on the other id column keeps them apart, and the supervisor's
+                // offline rows stay apart from the online ones.
                 if (chosenC.isParty)
                 {
-                    vote = db.CollectedVotes.FirstOrDefault(d => d.boxID == user.boxID && d.candidateID == null && d.partyID == chosenC.ID && d.candidateType == step.candidateTypeID);
+                    vote = db.CollectedVotes.FirstOrDefault(d => d.boxID == user.boxID && d.candidateID == null && d.partyID == chosenC.ID && d.candidateType == step.candidateTypeID && !d.isOffline);
                     
                 }               
                 else
                 {
-                    vote = db.CollectedVotes.FirstOrDefault(d => d.boxID == user.boxID && d.candidateID ==chosenC.ID && d.partyID == null && d.candidateType==step.candidateTypeID);
+                    vote = db.CollectedVotes.FirstOrDefault(d => d.boxID == user.boxID && d.candidateID ==chosenC.ID && d.partyID == null && d.candidateType==step.candidateTypeID && !d.isOffline);
                 }  
                 // The first vote for a choice in a box creates the row with a count of 1; later
                 // votes add to it.
