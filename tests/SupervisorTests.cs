@@ -156,9 +156,9 @@ namespace OBNENO.Tests
             Page form = browser.Get(Base + "EnterOfflineResult");
             var fields = Regex.Matches(form.Body, "<td>([^<]+)</td>\\s*<td><input id=\"(candidate\\d+)\"").Cast<Match>()
                 .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
-            Assert.Equal(new[] { "Adalet Partisi", "Birlik Partisi", "Fatma Çelik" }, fields.Keys.ToArray());
+            Assert.Equal(new[] { "Adalet", "Birlik", "Fatma Çelik" }, fields.Keys.ToArray());
             Func<int, int, int, string[]> counts = (a, b, c) => new[] {
-                fields["Adalet Partisi"], a.ToString(), fields["Birlik Partisi"], b.ToString(), fields["Fatma Çelik"], c.ToString() };
+                fields["Adalet"], a.ToString(), fields["Birlik"], b.ToString(), fields["Fatma Çelik"], c.ToString() };
 
             Page tooMany = browser.Post(Base + "EnterOfflineResult", counts(50, 0, 50));
             Assert.Equal(Base + "EnterOfflineResult", tooMany.Path);
@@ -177,7 +177,7 @@ namespace OBNENO.Tests
 
             app.Scalar("INSERT INTO CollectedVote (boxID, candidateID, candidateType, voteCount, isOffline) VALUES (1, 4, 2, 7, 0)");
             Page result = browser.Get(Base + "ShowVoteResult");
-            Assert.Matches("Adalet Partisi Aday Listesi</b>.*?</td>\\s*<td>1</td>\\s*<td>0</td>", result.Body);
+            Assert.Matches("Adalet Aday Listesi</b>.*?</td>\\s*<td>1</td>\\s*<td>0</td>", result.Body);
             Assert.Matches("Fatma Çelik</td>\\s*<td>0</td>\\s*<td>7</td>", result.Body);
         }
     }

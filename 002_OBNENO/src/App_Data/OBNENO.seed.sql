@@ -55,8 +55,8 @@ INSERT INTO [dbo].[User] ([TCK], [voterIdentityNumber], [password], [userType], 
     ('20000000008', '', '', 1, '5550000008', N'kemal@obneno.local', N'Bahçelievler, Ankara', 0)
 GO
 INSERT INTO [dbo].[PoliticalParty] ([id], [name], [rowNo], [emblem], [emblemName], [emblemContentType]) VALUES
-    (1, N'Adalet Partisi', 1, 0x89504e470d0a1a0a0000000d4948445200000001000000010802000000907753de0000000c49444154789c63382127070002b6010534a675aa0000000049454e44ae426082, N'adalet.png', N'image/png'),
-    (2, N'Birlik Partisi', 2, 0x89504e470d0a1a0a0000000d4948445200000001000000010802000000907753de0000000c49444154789c63382127070002b6010534a675aa0000000049454e44ae426082, N'birlik.png', N'image/png')
+    (1, N'Adalet', 1, 0x89504e470d0a1a0a0000000d4948445200000001000000010802000000907753de0000000c49444154789c63382127070002b6010534a675aa0000000049454e44ae426082, N'adalet.png', N'image/png'),
+    (2, N'Birlik', 2, 0x89504e470d0a1a0a0000000d4948445200000001000000010802000000907753de0000000c49444154789c63382127070002b6010534a675aa0000000049454e44ae426082, N'birlik.png', N'image/png')
 GO
 INSERT INTO [dbo].[Candidate] ([TCK], [candidateType], [partyID], [partyCandidateRowNo], [electionID], [cityID], [districtID], [townID], [mahalleID],
     [vaatler], [ozgecmis], [image], [imageName], [imageContentType]) VALUES

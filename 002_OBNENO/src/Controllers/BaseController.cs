@@ -15,7 +15,6 @@ namespace OBNENO.Controllers
             //Böylece geri tuşuyla bulunulan bu sayfa transferine conroller ulaşmaksızın 
             //geri çıkılmış oluyor. Bu durumu engellemek için user controllerdaki tüm 
             //sayfalara bu header kodlarımızı bu base controller üzerinden yolluyoruz.
-            Response.Cookies.Clear();
             Response.Expires = 0;
             Response.Cache.SetNoStore();
             Response.AppendHeader("Pragma", "no-cache");
