@@ -55,6 +55,7 @@ namespace OBNENO.Tests
         public void VoterVotesEveryStepAndIsSignedOut()
         {
             long party = OnlineCount("partyID", 1, 2), candidate = OnlineCount("candidateID", 5, 3);
+            app.Scalar("INSERT INTO CollectedVote (boxID, partyID, candidateType, voteCount, isOffline) VALUES (1, 1, 2, 5, 1)");
             Browser browser = app.NewBrowser();
             Page index = Logon(browser, "30000000001", "123qwe", Code("30000000001", "20000000001"));
             Assert.Equal("/eMode/Election", index.Path);
@@ -89,6 +90,7 @@ namespace OBNENO.Tests
             Assert.Contains("Oylarınız Başarıyla Kaydedildi.", end.Body);
 
             Assert.Equal(party + 1, OnlineCount("partyID", 1, 2));
+            Assert.Equal(5L, Convert.ToInt64(app.Scalar("SELECT voteCount FROM CollectedVote WHERE partyID = 1 AND isOffline = 1")));
             Assert.Equal(1L, app.Scalar("SELECT COUNT(*) FROM CollectedVote WHERE boxID = 1 AND partyID = 1 AND candidateID IS NULL AND candidateType = 2 AND isOffline = 0"));
             Assert.Equal(candidate + 1, OnlineCount("candidateID", 5, 3));
             Assert.Equal(1L, app.Scalar("SELECT COUNT(*) FROM CollectedVote WHERE boxID = 1 AND candidateID = 5 AND partyID IS NULL AND candidateType = 3 AND isOffline = 0"));
