@@ -27,6 +27,12 @@ namespace SqlServerStandIn
     {
         internal readonly SqliteConnection Inner = new SqliteConnection();
 
+        static StandInConnection()
+        {
+            SqliteFunction.RegisterFunction(typeof(Lower));
+            SqliteFunction.RegisterFunction(typeof(Upper));
+        }
+
         /// <summary>|DataDirectory| is the folder that the host names, App_Data in a web application.</summary>
         public override string ConnectionString
         {
@@ -49,7 +55,13 @@ namespace SqlServerStandIn
 
         public override void ChangeDatabase(string databaseName) { Inner.ChangeDatabase(databaseName); }
 
-        public override void Open() { Inner.Open(); }
+        /// <summary>Opens the file with its foreign keys enforced, as SQL Server enforces REFERENCES.</summary>
+        public override void Open()
+        {
+            Inner.Open();
+            using (var pragma = new SqliteCommand("PRAGMA foreign_keys = ON", Inner))
+                pragma.ExecuteNonQuery();
+        }
 
         public override void Close() { Inner.Close(); }
 
@@ -68,6 +80,28 @@ namespace SqlServerStandIn
             if (disposing)
                 Inner.Dispose();
             base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>SQL Server's LOWER, which lowers every letter; SQLite's own lowers only ASCII.</summary>
+    [SqliteFunction(Name = "LOWER", Arguments = 1, FuncType = FunctionType.Scalar)]
+    public sealed class Lower : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            string text = args[0] as string;
+            return text == null ? args[0] : text.ToLowerInvariant();
+        }
+    }
+
+    /// <summary>SQL Server's UPPER, which raises every letter; SQLite's own raises only ASCII.</summary>
+    [SqliteFunction(Name = "UPPER", Arguments = 1, FuncType = FunctionType.Scalar)]
+    public sealed class Upper : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            string text = args[0] as string;
+            return text == null ? args[0] : text.ToUpperInvariant();
         }
     }
 
