@@ -1,6 +1,6 @@
 <%@ Page Title="Aday Ekle" Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage<OBNENO.Models.Candidate>" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
-    <script type="text/javascript">var ajaxUrl = '<%= Url.Content("~/Ajax/") %>';</script>
+    <script type="text/javascript">var ajaxUrl = '<%= OBNENO.Extensions.Url.AjaxUrl %>';</script>
     <h2>Aday Ekle</h2>
     <%= Html.ShowStatus(TempData) %>
     <% var voter = ViewData["Voter"] as OBNENO.Models.Voter; %>
