@@ -27,12 +27,6 @@ namespace SqlServerStandIn
     {
         internal readonly SqliteConnection Inner = new SqliteConnection();
 
-        static StandInConnection()
-        {
-            SqliteFunction.RegisterFunction(typeof(Lower));
-            SqliteFunction.RegisterFunction(typeof(Upper));
-        }
-
         /// <summary>|DataDirectory| is the folder that the host names, App_Data in a web application.</summary>
         public override string ConnectionString
         {
@@ -83,7 +77,10 @@ namespace SqlServerStandIn
         }
     }
 
-    /// <summary>SQL Server's LOWER, which lowers every letter; SQLite's own lowers only ASCII.</summary>
+    /// <summary>
+    /// SQL Server's LOWER, which lowers every letter; SQLite's own lowers only ASCII. Mono.Data.Sqlite finds the
+    /// SqliteFunction classes of the loaded assemblies by their attribute and binds them to every connection it opens.
+    /// </summary>
     [SqliteFunction(Name = "LOWER", Arguments = 1, FuncType = FunctionType.Scalar)]
     public sealed class Lower : SqliteFunction
     {
