@@ -32,13 +32,13 @@ namespace OBNENO.Tests
             return int.Parse(Environment.GetEnvironmentVariable("OBNENO_TEST_PORT") ?? "18080") + Interlocked.Increment(ref instances);
         }
 
-        /// <summary>Another instance, in that ApplicationMode.</summary>
-        public static WebApp Start(int applicationMode)
+        /// <summary>Another instance, in that ApplicationMode; the SQL, if any, runs on the seeded database before the start.</summary>
+        public static WebApp Start(int applicationMode, string sql = null)
         {
-            return new WebApp(NextPort(), applicationMode);
+            return new WebApp(NextPort(), applicationMode, sql);
         }
 
-        private WebApp(int port, int applicationMode)
+        private WebApp(int port, int applicationMode, string sql = null)
         {
             Port = port;
             WebRoot = Path.Combine(Path.GetTempPath(), "obneno-test-" + port);
@@ -46,6 +46,12 @@ namespace OBNENO.Tests
                 Directory.Delete(WebRoot, true);
             CopyTree(Path.Combine(Root, "002_OBNENO", "src"), WebRoot);
             File.Delete(Path.Combine(WebRoot, "App_Data", "OBNENO.db"));
+            if (sql != null)
+            {
+                string data = Path.Combine(WebRoot, "App_Data");
+                Process.Start("mono", string.Format("\"{0}/bin/SqlServerStandIn.exe\" \"{1}/OBNENO.db\" \"{1}/OBNENO.schema.sql\" \"{1}/OBNENO.seed.sql\"", WebRoot, data)).WaitForExit();
+                Scalar(sql);
+            }
             string config = Path.Combine(WebRoot, "Web.config");
             File.WriteAllText(config, File.ReadAllText(config).Replace("\"ApplicationMode\" value=\"1\"", "\"ApplicationMode\" value=\"" + applicationMode + "\""));
 
@@ -180,6 +186,12 @@ namespace OBNENO.Tests
         public string Path;
         public string ContentType;
         public byte[] Bytes;
+
+        /// <summary>The page's HTML as sent, entities not decoded.</summary>
+        public string Html
+        {
+            get { return System.Text.Encoding.UTF8.GetString(Bytes); }
+        }
 
         public string Body
         {
