@@ -72,6 +72,29 @@ namespace OBNENO.Tests
         }
 
         [Fact]
+        public void PasswordStepAloneOpensNoPageAndSavesNoResults()
+        {
+            Browser half = app.NewBrowser();
+            CodeFromPhone(half);
+            Browser full = SignIn();
+            // Each session keeps its own next pages: another supervisor's sign-in opens nothing here.
+            Assert.Equal(Base + "Login", half.Get(Base + "ElectOptions").Path);
+            CodeFromPhone(half);
+            Assert.Equal(Base + "Login", half.Get(Base + "Success").Path);
+            CodeFromPhone(half);
+            Assert.Equal(Base + "Login", half.Post(Base + "Offvoteapproval", "tck", "", "clickedbutton", "Geri").Path);
+            Assert.Equal(Base + "ElectOptions", full.Get(Base + "ElectOptions").Path);
+
+            object saved = app.Scalar("SELECT COUNT(*) FROM CollectedVote WHERE isOffline = 1");
+            full.Get(Base + "EnterOfflineResult");
+            CodeFromPhone(full);
+            Assert.Equal(Base + "Login", full.Post(Base + "EnterOfflineResult").Path);
+            CodeFromPhone(full);
+            Assert.Equal(Base + "Login", full.Post(Base + "OfflineVoteConfirm", "approveType", "Evet").Path);
+            Assert.Equal(saved, app.Scalar("SELECT COUNT(*) FROM CollectedVote WHERE isOffline = 1"));
+        }
+
+        [Fact]
         public void RegCheckInOnlinePrintsTheVotersSecurityCode()
         {
             Browser browser = SignIn();
@@ -121,6 +144,7 @@ namespace OBNENO.Tests
         [InlineData("2000000000", "offline", "T.C. Kimlik Numarası girilmedi")]
         [InlineData("99999999999", "online", "Seçmenin Oy Kullanma HAKKI Yoktur.")]
         [InlineData("20000000005", "online", "Kullanıcı Çevrimiçi Oy Kullanamaz.")]
+        [InlineData("20000000007", "online", "Kullanıcı Çevrimiçi Oy Kullanamaz.")]
         [InlineData("20000000005", "offline", "Belirtilen Seçmen Bu Sandıkta Kayıtlı Değil.")]
         [InlineData("20000000006", "offline", "Seçmen Oyunu Kullanmıştır. Tekrar Kullanamaz.")]
         [InlineData("20000000006", "online", "Kullanıcı Oyunu Kullanmıştır. Tekrar Kullanamaz.")]
@@ -139,9 +163,12 @@ namespace OBNENO.Tests
         public void OffvoteapprovalApprovesAVoterOfTheBoxWhoAskedForIt()
         {
             Browser browser = SignIn();
-            Assert.Contains("name=\"clickedbutton\" value=\"Onayla\"", browser.Get(Base + "Offvoteapproval").Body);
+            Page list = browser.Get(Base + "Offvoteapproval");
+            Assert.Contains("name=\"clickedbutton\" value=\"Onayla\"", list.Body);
+            Assert.Contains("Elif Arslan", list.Body);
             Page page = browser.Post(Base + "Offvoteapproval", "tck", "20000000002", "clickedbutton", "Onayla");
             Assert.Contains("Secmen sandik oylama islemi tamamlandi!", page.Body);
+            Assert.DoesNotContain("Elif Arslan", page.Body);
             Assert.Equal(3L, Status("20000000002"));
 
             page = browser.Post(Base + "Offvoteapproval", "tck", "20000000002", "clickedbutton", "Onayla");
@@ -163,6 +190,10 @@ namespace OBNENO.Tests
             Page tooMany = browser.Post(Base + "EnterOfflineResult", counts(50, 0, 50));
             Assert.Equal(Base + "EnterOfflineResult", tooMany.Path);
             Assert.Contains("Girilen Oyların Sayısı Kullanılan Oyların Sayısından fazla olamaz.", tooMany.Body);
+            string[] empty = counts(0, 0, 0);
+            empty[1] = "";
+            Assert.Contains("Her aday için sıfır ya da daha büyük bir oy sayısı girilmelidir.", browser.Post(Base + "EnterOfflineResult", empty).Body);
+            Assert.Contains("Her aday için sıfır ya da daha büyük bir oy sayısı girilmelidir.", browser.Post(Base + "EnterOfflineResult", counts(-1, 1, 0)).Body);
 
             Page confirm = browser.Post(Base + "EnterOfflineResult", counts(1, 0, 0));
             Assert.Equal(Base + "OfflineVoteConfirm", confirm.Path);
@@ -179,6 +210,15 @@ namespace OBNENO.Tests
             Page result = browser.Get(Base + "ShowVoteResult");
             Assert.Matches("Adalet Aday Listesi</b>.*?</td>\\s*<td>1</td>\\s*<td>0</td>", result.Body);
             Assert.Matches("Fatma Çelik</td>\\s*<td>0</td>\\s*<td>7</td>", result.Body);
+
+            // A second entry replaces the box's first one.
+            browser.Get(Base + "ElectOptions");
+            browser.Get(Base + "EnterOfflineResult");
+            browser.Post(Base + "EnterOfflineResult", counts(0, 1, 0));
+            browser.Post(Base + "OfflineVoteConfirm", "approveType", "Evet");
+            Assert.Equal(3L, app.Scalar("SELECT COUNT(*) FROM CollectedVote WHERE boxID = 1 AND isOffline = 1 AND candidateType = 2"));
+            Assert.Equal(1, Convert.ToInt32(app.Scalar("SELECT voteCount FROM CollectedVote WHERE partyID = 2 AND isOffline = 1")));
+            Assert.Matches("Adalet Aday Listesi</b>.*?</td>\\s*<td>0</td>", browser.Get(Base + "ShowVoteResult").Body);
         }
     }
 }

@@ -7,7 +7,12 @@ namespace OBNENO.eMode
 {
     public class PageFlowControl : Controller
     {
-        static ArrayList nextpages = new ArrayList();
+        // Kept in the user's session, so each user's allowed next pages are his own.
+        static ArrayList nextpages
+        {
+            get { return SessionHandler.getSessionItem("nextpages") as ArrayList; }
+            set { SessionHandler.setSessionItem("nextpages", value); }
+        }
 
         public static bool isPossibleNextPage(string page)
         {

@@ -120,7 +120,7 @@ namespace OBNENO.Areas.eMode.Controllers
                     if (radio.Equals("online"))
                     {
 
-                        if (resultUser==null)
+                        if (resultUser==null || resultUser.Status!=Constants.USER_STATUS_ACTIVE)
                         {
                             ShowStatus.AddErrorMessage(TempData, "Kullanıcı Çevrimiçi Oy Kullanamaz. Sadece Sandıklarda Oy Kullanabilir.");
 
@@ -311,6 +311,9 @@ namespace OBNENO.Areas.eMode.Controllers
 
         public ActionResult Success(FormCollection fs)
         {
+            if (Session["user"]==null || !PageFlowControl.isPossibleNextPage("ElectOptions"))
+                return RedirectToAction("Login");
+
             PageFlowControl.setNextPages(new ArrayList { "ElectOptions" });
             return View("ElectOptions");
         }
@@ -328,7 +331,7 @@ namespace OBNENO.Areas.eMode.Controllers
                 arr.Add("ElectOptions");
                 arr.Add("Offvoteapproval");
                 PageFlowControl.setNextPages(arr);
-                return View((object)null);
+                return View(query);
             }
             else
             {
@@ -342,7 +345,7 @@ namespace OBNENO.Areas.eMode.Controllers
         {
             ArrayList list;
 
-            if (clickedbutton!=null && clickedbutton.Equals("Geri"))
+            if (clickedbutton!=null && clickedbutton.Equals("Geri") && Session["user"]!=null && PageFlowControl.isPossibleNextPage("Offvoteapproval"))
             {
                 list=new ArrayList();
                 list.Add("ElectOptions");
@@ -371,7 +374,7 @@ namespace OBNENO.Areas.eMode.Controllers
                         ShowStatus.AddSuccessMessage(ViewData, "Secmen sandik oylama islemi tamamlandi!");
 
                         var query = datacontext.Voters.Where(d => d.boxID==box && d.voteStatus==2);
-                        return View((object)null);
+                        return View(query);
                     }
                     else
                     {
@@ -379,7 +382,7 @@ namespace OBNENO.Areas.eMode.Controllers
                         PageFlowControl.setNextPages(new ArrayList { "ElectOptions", "Offvoteapproval" });
 
                         var query = datacontext.Voters.Where(d => d.boxID==box && d.voteStatus==2);
-                        return View((object)null);
+                        return View(query);
                     }
 
                 }
@@ -443,7 +446,7 @@ namespace OBNENO.Areas.eMode.Controllers
         [HttpPost]
         public ActionResult EnterOfflineResult(FormCollection collection)
         {
-            if (Session["user"]!=null)
+            if (Session["user"]!=null && PageFlowControl.isPossibleNextPage("EnterOfflineResult"))
             {
                 PageFlowControl.setNextPages(new ArrayList { "ElectOptions", "OfflineVoteConfirm", "EnterOfflineResult" });
                 ElectionWrapper wrapper = Session["Candidates"] as ElectionWrapper;
@@ -459,7 +462,11 @@ namespace OBNENO.Areas.eMode.Controllers
                     int count2 = 0;
                     foreach (CandidatePartyW item in wrapper.candidates)
                     {
-                        item.voteCount = int.Parse(collection["candidate"+item.valueID]);
+                        if (!int.TryParse(collection["candidate"+item.valueID], out item.voteCount) || item.voteCount<0)
+                        {
+                            ShowStatus.AddErrorMessage(TempData, "Her aday için sıfır ya da daha büyük bir oy sayısı girilmelidir.");
+                            return View();
+                        }
                         count2+=item.voteCount;
                     }
                     Session["Candidates"] = wrapper;
@@ -496,7 +503,7 @@ namespace OBNENO.Areas.eMode.Controllers
         [HttpPost]
         public ActionResult OfflineVoteConfirm(string approveType)
         {
-            if (Session["user"]!=null)
+            if (Session["user"]!=null && PageFlowControl.isPossibleNextPage("OfflineVoteConfirm"))
             {
                 if (approveType=="Hayır")
                     return RedirectToAction("EnterOfflineResult");
@@ -507,6 +514,9 @@ namespace OBNENO.Areas.eMode.Controllers
                 #region write DB
                 try
                 {
+                    // A second entry of the box's results replaces the first one.
+                    int box = (Session["user"] as StationSupervisor).boxid, type = Cache.GetStep(currentstep).candidateTypeID;
+                    db.CollectedVotes.DeleteAllOnSubmit(db.CollectedVotes.Where(d => d.boxID==box && d.isOffline && d.candidateType==type));
                     foreach (CandidatePartyW item in newCandidates.candidates)
                     {
                         CollectedVote vote = new CollectedVote()
