@@ -45,7 +45,7 @@ public static class HtmlHelperExtensions
             {
                 foreach (ModelError eror in pair.Value.Errors)
                 {
-                    message += string.Format("{0}<br/>", eror.ErrorMessage);
+                    message += string.Format("{0}<br/>", HttpUtility.HtmlEncode(eror.ErrorMessage));
                 }
             }
             message += "</span>";
@@ -63,34 +63,34 @@ public static class HtmlHelperExtensions
 
     public static string TextBoxBlue(this HtmlHelper html, string name, object value, object maxlength) {
 
-        return string.Format("<input id=\"{0}\" name=\"{0}\" type=\"text\" class=\"txtBlue\" value=\"{1}\" maxlength=\"{2}\"/>", name, value, maxlength);
+        return string.Format("<input id=\"{0}\" name=\"{0}\" type=\"text\" class=\"txtBlue\" value=\"{1}\" maxlength=\"{2}\"/>", name, HttpUtility.HtmlEncode(value), maxlength);
     }
     public static string TextBoxBlue(this HtmlHelper html, string name, object value, object maxlength, int width)
     {
 
-        return string.Format("<input id=\"{0}\" name=\"{0}\" type=\"text\" class=\"txtBlue\" value=\"{1}\" maxlength=\"{2}\" style=\"width:{3}px\"/>", name, value, maxlength, width);
+        return string.Format("<input id=\"{0}\" name=\"{0}\" type=\"text\" class=\"txtBlue\" value=\"{1}\" maxlength=\"{2}\" style=\"width:{3}px\"/>", name, HttpUtility.HtmlEncode(value), maxlength, width);
     }
 
     public static string TextBoxBlueGrid(this HtmlHelper html, string name, object value) {
         return string.Format(
-        "<input id=\"{2}\" name=\"{0}\" type=\"text\" class=\"txtBlue txtGrid\"   value=\"{1}\"    />", name, value, name.Replace(".", "_"));
+        "<input id=\"{2}\" name=\"{0}\" type=\"text\" class=\"txtBlue txtGrid\"   value=\"{1}\"    />", name, HttpUtility.HtmlEncode(value), name.Replace(".", "_"));
     }
 
     public static string TextBoxBlueL(this HtmlHelper html, string name, object value, object maxlength)
     {
-        return string.Format("<input id=\"{0}\" name=\"{0}\" type=\"text\" class=\"txtBlueLarge\"  value=\"{1}\" maxlength=\"{2}\"/>", name, value, maxlength);
+        return string.Format("<input id=\"{0}\" name=\"{0}\" type=\"text\" class=\"txtBlueLarge\"  value=\"{1}\" maxlength=\"{2}\"/>", name, HttpUtility.HtmlEncode(value), maxlength);
     }
 
     public static string TextAreaBlue(this HtmlHelper html, string name, object value)
     {
 
-        return string.Format("<textarea id=\"{0}\" name=\"{0}\" type=\"text\" class=\"txtAreaBlue\" >{1}</textarea>", name, value);
+        return string.Format("<textarea id=\"{0}\" name=\"{0}\" type=\"text\" class=\"txtAreaBlue\" >{1}</textarea>", name, HttpUtility.HtmlEncode(value));
     }
 
     public static string TextAreaBlue(this HtmlHelper html, string name, object value,int width)
     {
 
-        return string.Format("<textarea id=\"{0}\" name=\"{0}\" type=\"text\" class=\"txtAreaBlue\"  style=\"width:{2}px\" >{1}</textarea>", name, value,width);
+        return string.Format("<textarea id=\"{0}\" name=\"{0}\" type=\"text\" class=\"txtAreaBlue\"  style=\"width:{2}px\" >{1}</textarea>", name, HttpUtility.HtmlEncode(value),width);
     }
 
 }

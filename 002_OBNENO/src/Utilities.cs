@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Configuration;
+using System.Web;
 
 namespace OBNENO
 {
@@ -23,12 +24,12 @@ namespace OBNENO
                 {
                     uniqGenerator += rnd.Next(1, 10);
                     var candidates = db.GetCandidatesOfParty(candidateType,voter,electionID,p.id);
-                    StringBuilder candidateList = new StringBuilder(string.Format("<b>{0} Aday Listesi</b><br/>",p.name));
+                    StringBuilder candidateList = new StringBuilder(string.Format("<b>{0} Aday Listesi</b><br/>",HttpUtility.HtmlEncode(p.name)));
                     int c = 0;
                     foreach (var candidate in candidates)
                     {
                         c++;
-                        candidateList.Append(string.Format("{0}. {1}<br/>",c,candidate.name + " "+candidate.surname));
+                        candidateList.Append(string.Format("{0}. {1}<br/>",c,HttpUtility.HtmlEncode(candidate.name + " "+candidate.surname)));
                     }
                     result.Add(new CandidatePartyW() { isParty = true, name = p.name, valueID = uniqGenerator, ID = p.id,candidateList = candidateList.ToString()});
                 }
@@ -60,9 +61,9 @@ namespace OBNENO
             foreach (var e in electionTypes)
             {
                 if (e.id == selected)
-                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", e.id,e.name));
+                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", e.id,HttpUtility.HtmlEncode(e.name)));
                 else
-                    result.Append(string.Format("<option value = {0}>{1}</option>", e.id, e.name));
+                    result.Append(string.Format("<option value = {0}>{1}</option>", e.id, HttpUtility.HtmlEncode(e.name)));
             }
             result.Append("</select>");
 
@@ -82,9 +83,9 @@ namespace OBNENO
             foreach (var e in electionTypes)
             {
                 if (e.id == selected)
-                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", e.id, e.ElectionType1.name));
+                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", e.id, HttpUtility.HtmlEncode(e.ElectionType1.name)));
                 else
-                    result.Append(string.Format("<option value = {0}>{1}</option>", e.id, e.ElectionType1.name));
+                    result.Append(string.Format("<option value = {0}>{1}</option>", e.id, HttpUtility.HtmlEncode(e.ElectionType1.name)));
             }
             result.Append("</select>");
 
@@ -102,9 +103,9 @@ namespace OBNENO
             foreach (var e in election.ElectionType1.CandidateTypes)
             {
                 if (e.id == selected)
-                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", e.id, e.Name));
+                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", e.id, HttpUtility.HtmlEncode(e.Name)));
                 else
-                    result.Append(string.Format("<option value = {0}>{1}</option>", e.id, e.Name));
+                    result.Append(string.Format("<option value = {0}>{1}</option>", e.id, HttpUtility.HtmlEncode(e.Name)));
             }
             result.Append("</select>");
             return result.ToString();
@@ -124,9 +125,9 @@ namespace OBNENO
             foreach (var c in cities)
             {
                 if (c.id == selected)
-                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", c.id,c.name));
+                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", c.id,HttpUtility.HtmlEncode(c.name)));
                 else
-                    result.Append(string.Format("<option value = {0}>{1}</option>", c.id, c.name));
+                    result.Append(string.Format("<option value = {0}>{1}</option>", c.id, HttpUtility.HtmlEncode(c.name)));
             }
             result.Append("</select>");
 
@@ -147,9 +148,9 @@ namespace OBNENO
             foreach (var c in districts)
             {
                 if (c.id == selected)
-                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>",c.id,c.name));
+                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>",c.id,HttpUtility.HtmlEncode(c.name)));
                 else
-                    result.Append(string.Format("<option value = {0}>{1}</option>", c.id, c.name));
+                    result.Append(string.Format("<option value = {0}>{1}</option>", c.id, HttpUtility.HtmlEncode(c.name)));
             }
             result.Append("</select>");
             return result.ToString();
@@ -169,9 +170,9 @@ namespace OBNENO
             foreach (var t in towns)
             {
                 if (t.id == selected)
-                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", t.id,t.name));
+                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", t.id,HttpUtility.HtmlEncode(t.name)));
                 else
-                    result.Append(string.Format("<option value = {0}>{1}</option>", t.id, t.name));
+                    result.Append(string.Format("<option value = {0}>{1}</option>", t.id, HttpUtility.HtmlEncode(t.name)));
             }
             result.Append("</select>");
             return result.ToString();
@@ -191,9 +192,9 @@ namespace OBNENO
             foreach (var t in mahalles)
             {
                 if (t.id == selected)
-                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", t.id,t.name));
+                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", t.id,HttpUtility.HtmlEncode(t.name)));
                 else
-                    result.Append(string.Format("<option value = {0}>{1}</option>", t.id, t.name));
+                    result.Append(string.Format("<option value = {0}>{1}</option>", t.id, HttpUtility.HtmlEncode(t.name)));
             }
             result.Append("</select>");
             return result.ToString();
@@ -213,9 +214,9 @@ namespace OBNENO
             foreach (var t in mahalles)
             {
                 if (t.id == selected)
-                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", t.id, t.name));
+                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", t.id, HttpUtility.HtmlEncode(t.name)));
                 else
-                    result.Append(string.Format("<option value = {0}>{1}</option>", t.id, t.name));
+                    result.Append(string.Format("<option value = {0}>{1}</option>", t.id, HttpUtility.HtmlEncode(t.name)));
             }
             result.Append("</select>");
             return result.ToString();
@@ -231,9 +232,9 @@ namespace OBNENO
             foreach (var e in parties)
             {
                 if (e.id == selected)
-                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", e.id,e.name));
+                    result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", e.id,HttpUtility.HtmlEncode(e.name)));
                 else
-                    result.Append(string.Format("<option value = {0}>{1}</option>", e.id, e.name));
+                    result.Append(string.Format("<option value = {0}>{1}</option>", e.id, HttpUtility.HtmlEncode(e.name)));
             }
             result.Append("</select>");
 

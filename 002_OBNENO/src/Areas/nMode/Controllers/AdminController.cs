@@ -59,7 +59,7 @@ namespace OBNENO.Areas.nMode.Controllers
             {
                 return RedirectToAction("ElectionCreate");
             }
-            else if (operation == "Edit" && contentId.Length > 0)
+            else if (operation == "Edit" && contentId != null && contentId.Length > 0)
             {
                 return RedirectToAction("ElectionEdit", new { id = contentId[0] });
             }
@@ -105,11 +105,16 @@ namespace OBNENO.Areas.nMode.Controllers
         {
             try
             {
-                var maxID = db.Elections.Max(d => d.id);
+                var maxID = db.Elections.Max(d => (int?)d.id) ?? 0;
                 e.id = maxID + 1;
                 if (e.date < DateTime.Now)
                 {
                     ShowStatus.AddErrorMessage(ViewData, "Girilen Tarih şimdiki zamandan büyük olmalıdır");
+                    return View(e);
+                }
+                if (e.isActive && db.Elections.Any(d => d.isActive))
+                {
+                    ShowStatus.AddErrorMessage(ViewData, "Sistemde birden fazla aktif seçim olamaz");
                     return View(e);
                 }
                 db.Elections.InsertOnSubmit(e);
@@ -201,11 +206,11 @@ namespace OBNENO.Areas.nMode.Controllers
             {
                 return RedirectToAction("PoliticalPartyCreate");
             }
-            else if (operation == "Edit" && contentId.Length > 0)
+            else if (operation == "Edit" && contentId != null && contentId.Length > 0)
             {
                 return RedirectToAction("PoliticalPartyEdit", new { id = contentId[0] });
             }
-            else if (operation == "Details" && contentId.Length > 0)
+            else if (operation == "Details" && contentId != null && contentId.Length > 0)
             {
                 return RedirectToAction("PoliticalPartyDetails", new { id = contentId[0] });
             }
@@ -250,7 +255,7 @@ namespace OBNENO.Areas.nMode.Controllers
         {
             try
             {
-                var maxID = db.PoliticalParties.Max(d => d.id);
+                var maxID = db.PoliticalParties.Max(d => (int?)d.id) ?? 0;
                 p.id = maxID + 1;
                 if (p.rowNo <= 0 || db.PoliticalParties.Any(d => d.rowNo == p.rowNo))
                 {
@@ -399,7 +404,7 @@ namespace OBNENO.Areas.nMode.Controllers
                 return File(p.emblem.ToArray(), p.emblemContentType);
             }
             else
-                return File("", "", p.emblemName + ".jpeg");
+                return File(new MemoryStream(), "image/jpeg", (p == null ? "image" : p.emblemName) + ".jpeg");
         }
         #endregion
 
@@ -424,11 +429,11 @@ namespace OBNENO.Areas.nMode.Controllers
             {
                 return RedirectToAction("CheckCreate");
             }
-            else if (operation == "Edit" && contentId.Length > 0)
+            else if (operation == "Edit" && contentId != null && contentId.Length > 0)
             {
                 return RedirectToAction("CandidateEdit", new { id = contentId[0] });
             }
-            else if (operation == "Details" && contentId.Length > 0)
+            else if (operation == "Details" && contentId != null && contentId.Length > 0)
             {
                 return RedirectToAction("CandidateDetails", new { id = contentId[0] });
             }
@@ -509,7 +514,7 @@ namespace OBNENO.Areas.nMode.Controllers
                     ModelState.AddModelError("TCK", "Aday belirtilen seçimde mevcuttur.");
                 }
 
-                var cType = db.CandidateTypes.First(d => d.id == c.candidateType);
+                var cType = db.CandidateTypes.FirstOrDefault(d => d.id == c.candidateType);
                 if (cType == null)
                     ModelState.AddModelError("candidateType", "Aday Türünü Seçmeniz Gerekmektedir.");
                 else
@@ -642,7 +647,7 @@ namespace OBNENO.Areas.nMode.Controllers
                     ModelState.AddModelError("TCK", "Aday belirtilen seçimde mevcuttur.");
                 }
 
-                var cType = db.CandidateTypes.First(d => d.id == c.candidateType);
+                var cType = db.CandidateTypes.FirstOrDefault(d => d.id == c.candidateType);
                 if (cType == null)
                     ModelState.AddModelError("candidateType", "Aday Türünü Seçmeniz Gerekmektedir.");
                 else
@@ -740,12 +745,12 @@ namespace OBNENO.Areas.nMode.Controllers
         public FileResult ShowCandidateImage(int id)
         {
             var q = db.Candidates.FirstOrDefault(d => d.id == id);
-            if (q != null)
+            if (q != null && q.image != null)
             {
                 return File(q.image.ToArray(), q.imageContentType);
             }
             else
-                return File("", "", "image.jpeg");
+                return File(new MemoryStream(), "image/jpeg", "image.jpeg");
         }
         #endregion
 
@@ -769,10 +774,10 @@ namespace OBNENO.Areas.nMode.Controllers
         {
             if (operation == "Approve")
             {
-                if (db.Users.First(d => d.TCK == contentId[0]).Status == 0)
+                if (contentId != null && db.Users.First(d => d.TCK == contentId[0]).Status == 0)
                     return RedirectToAction("UserApprove", new { id = contentId[0] });
             }
-            else if (operation == "Deny" && contentId.Length > 0)
+            else if (operation == "Deny" && contentId != null && contentId.Length > 0)
             {
                 try
                 {
@@ -790,7 +795,7 @@ namespace OBNENO.Areas.nMode.Controllers
                     ShowStatus.AddErrorMessage(TempData, "İşlem Sırasında Hata Oluştu");
                 }
             }
-            else if (operation == "Details" && contentId.Length > 0)
+            else if (operation == "Details" && contentId != null && contentId.Length > 0)
             {
                 return RedirectToAction("UserDetails", new { id = contentId[0] });
             }
