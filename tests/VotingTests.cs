@@ -56,6 +56,7 @@ namespace OBNENO.Tests
         {
             long party = OnlineCount("partyID", 1, 2), candidate = OnlineCount("candidateID", 5, 3);
             app.Scalar("INSERT INTO CollectedVote (boxID, partyID, candidateType, voteCount, isOffline) VALUES (1, 1, 2, 5, 1)");
+            app.Scalar("UPDATE PoliticalParty SET name = 'Birlik <Yeni>' WHERE id = 2");
             Browser browser = app.NewBrowser();
             Page index = Logon(browser, "30000000001", "123qwe", Code("30000000001", "20000000001"));
             Assert.Equal("/eMode/Election", index.Path);
@@ -65,6 +66,7 @@ namespace OBNENO.Tests
             Assert.Contains("Ali Yılmaz", step.Body);
             Assert.Contains("Ayşe Demir", step.Body);
             Assert.Contains("Fatma Çelik", step.Body);
+            Assert.Contains("Birlik &lt;Yeni&gt; Aday Listesi", step.Html);
             Assert.DoesNotContain("Mehmet Kaya", step.Body);
             Assert.Equal("image/png", browser.Get("/eMode/Election/ShowPartyImage/1").ContentType);
             Assert.Equal("image/png", browser.Get("/eMode/Election/ShowCandidateImage/4").ContentType);
@@ -112,7 +114,11 @@ namespace OBNENO.Tests
             Assert.Contains("Hatalı Seçmen Kimlik Numarası / Şifre!", wrongPassword.Body);
             Page voted = Logon(app.NewBrowser(), "30000000006", "123qwe", Code("30000000006", "20000000006"));
             Assert.Contains("İnternet Üzerinden Oyunuzu Daha Önce Kullandınız!", voted.Body);
-            foreach (Page page in new[] { wrongCode, wrongPassword, voted })
+            // The code of another password does not sign in.
+            Page otherCode = Logon(app.NewBrowser(), "30000000009", "123qwe",
+                ESecurity.HashCode.generateCode("30000000009", "20000000009", Security.ConvertToMD5("123qwx")));
+            Assert.Contains("Girilen Güvenlik Şifresi Hatalı!", otherCode.Body);
+            foreach (Page page in new[] { wrongCode, wrongPassword, voted, otherCode })
                 Assert.Equal("/eMode/User/Logon", page.Path);
             Assert.Equal("/eMode/User/Logon", app.NewBrowser().Get("/eMode/Election/VoteProcess").Path);
         }
@@ -136,12 +142,33 @@ namespace OBNENO.Tests
         }
 
         [Fact]
+        public void VotingFailsWhileNoElectionIsActive()
+        {
+            using (WebApp none = WebApp.Start(Constants.APPL_MODE_ELECTION, "UPDATE Election SET isActive = 0"))
+            {
+                Browser browser = none.NewBrowser();
+                Assert.Equal("/eMode/Election", Logon(browser, "30000000001", "123qwe", Code("30000000001", "20000000001")).Path);
+                Assert.Equal("/eMode/Election/VoteFail", browser.Get("/eMode/Election/VoteProcess").Path);
+            }
+        }
+
+        [Fact]
         public void DecryptReversesEncrypt()
         {
             string text = "Oy güvenliği: 30000000001 / ÇĞİÖŞÜ";
             string encrypted = Security.Encryption.Encrypt(text);
             Assert.NotEqual(text, encrypted);
             Assert.Equal(text, Security.Encryption.Decrypt(encrypted));
+
+            // Requests encrypt and decrypt at the same time.
+            int wrong = 0;
+            System.Threading.Tasks.Parallel.For(0, 2000, i =>
+            {
+                string t = text + i;
+                if (Security.Encryption.Decrypt(Security.Encryption.Encrypt(t)) != t)
+                    System.Threading.Interlocked.Increment(ref wrong);
+            });
+            Assert.Equal(0, wrong);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Security.Cryptography;
 using System.Text;
 
 namespace ESecurity
@@ -24,15 +25,18 @@ namespace ESecurity
             {
                 return null;
             }
+            // Each character comes from a digest of vin and TCK keyed with the password, so the code
+            // can't be made without the password.
+            byte[] digest;
+            using (HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes(password)))
+                digest = hmac.ComputeHash(Encoding.UTF8.GetBytes(vin + TCK));
             StringBuilder builder = new System.Text.StringBuilder();
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < 8; i++)
             {
-                if (i % 3 == 0)
-                    builder.Append(vin[i]);
-                else if (i % 3 == 1)
-                    builder.Append(TCK[i]);
+                if (i % 3 == 2)
+                    builder.Append((char)('A' + digest[i] % 25));
                 else
-                    builder.Append('A' + i % 25);
+                    builder.Append(digest[i] % 10);
             }
             return builder.ToString();
         }

@@ -21,7 +21,7 @@ namespace OBNENO
             {
                 DBDataContext dbContext = new DBDataContext();
                 Election election = dbContext.Elections.FirstOrDefault(d => d.isActive);
-                if (election == null) election.id = -1;
+                if (election == null) election = new Election { id = -1 };
                 IQueryable<CandidateType> candidateTypes = dbContext.CandidateTypes.Where(d => d.electionType == election.electionType);
 
                 List<StepWrapper> steps = new List<StepWrapper>();
@@ -36,7 +36,7 @@ namespace OBNENO
                     steps.Add(currentStep);
                 }
                 Extensions.Current.Application["ElectionID"] = election.id;
-                Extensions.Current.Application["ElectionType"] = election.ElectionType1.name;
+                Extensions.Current.Application["ElectionType"] = election.electionType;
                 Extensions.Current.Application["Steps"] = steps;
                 Extensions.Current.Application["MaxStep"] = i;
             }
@@ -67,7 +67,7 @@ namespace OBNENO
         }
 
         /// <summary>
-        /// The cast expects an int, while Init stores the type name string under this key.
+        /// The election type id that Init stores under this key.
         /// </summary>
         public static int GetElectionType()
         {

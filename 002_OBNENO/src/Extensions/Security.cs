@@ -47,6 +47,9 @@ namespace OBNENO.Extensions
 
             public static string Decrypt(string str)
             {
+                // Each call has its own crypto objects: the shared static ones are not safe to use from two requests at once.
+                System.Security.Cryptography.TripleDESCryptoServiceProvider cryptDES3 = new System.Security.Cryptography.TripleDESCryptoServiceProvider();
+                System.Security.Cryptography.MD5CryptoServiceProvider cryptMD5Hash = new System.Security.Cryptography.MD5CryptoServiceProvider();
 
                 cryptDES3.Key = cryptMD5Hash.ComputeHash(System.Text.Encoding.UTF8.GetBytes(myKey));
                 cryptDES3.Mode = System.Security.Cryptography.CipherMode.ECB;
@@ -61,6 +64,8 @@ namespace OBNENO.Extensions
 
             public static string Encrypt(string str)
             {
+                System.Security.Cryptography.TripleDESCryptoServiceProvider cryptDES3 = new System.Security.Cryptography.TripleDESCryptoServiceProvider();
+                System.Security.Cryptography.MD5CryptoServiceProvider cryptMD5Hash = new System.Security.Cryptography.MD5CryptoServiceProvider();
                 cryptDES3.Key = cryptMD5Hash.ComputeHash(System.Text.Encoding.UTF8.GetBytes(myKey));
                 // Mode of operation. there are other 4 modes.
                 // We choose ECB(Electronic code Book).

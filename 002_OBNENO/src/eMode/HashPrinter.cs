@@ -50,6 +50,9 @@ namespace OBNENO.eMode
            // Print runs synchronously and raises OnBeginPrint and then OnPrintPage.
            TextToPrint = myStr;
            this.Print();
+           // The font made for this call is released once the job is printed.
+           PrinterFont.Dispose();
+           PrinterFont = null;
        }
 
 
@@ -133,11 +136,11 @@ namespace OBNENO.eMode
            StringFormat stringFormat = new StringFormat(StringFormatFlags.LineLimit);
            // Overwrites linesPerPage with the count actually measured and returns in
            // charactersOnPage how much text fits.
-           e.Graphics.MeasureString(_text.Substring(RemoveZeros(curChar)), PrinterFont, new SizeF(printWidth, printHeight)
+           e.Graphics.MeasureString(_text.Substring(curChar), PrinterFont, new SizeF(printWidth, printHeight)
               , stringFormat, out charactersOnPage, out linesPerPage);
-           // Text is taken from RemoveZeros(curChar), so at position 0 it starts at index 1 and
-           // the first character is not drawn.
-           e.Graphics.DrawString(_text.Substring(RemoveZeros(curChar)), PrinterFont, Brushes.Black, printArea, stringFormat);
+           // Text is taken from curChar, so at position 0 the whole text is drawn.
+           e.Graphics.DrawString(_text.Substring(curChar), PrinterFont, Brushes.Black, printArea, stringFormat);
+           stringFormat.Dispose();
            curChar = curChar + charactersOnPage;
            // Both branches end the job after one page and reset curChar to 0, so any text past the
            // first page is never printed.

@@ -208,11 +208,11 @@ namespace OBNENO.Areas.eMode.Controllers
         public FileResult ShowCandidateImage(int id)
         {
             Candidate candidate =  db.Candidates.FirstOrDefault(d => d.id == id);
-            if(candidate!=null)
+            if(candidate!=null && candidate.image!=null)
                 return File(candidate.image.ToArray(), candidate.imageContentType);
 
-            // With no candidate found, an empty file result is returned.
-            return File("","","image.jpeg");
+            // With no candidate or image found, an empty file result is returned.
+            return File(new System.IO.MemoryStream(),"image/jpeg","image.jpeg");
         }
 
         public FileResult ShowPartyImage(int id)
@@ -221,7 +221,7 @@ namespace OBNENO.Areas.eMode.Controllers
             if (party != null && party.emblem != null)
                 return File(party.emblem.ToArray(), party.emblemContentType);
 
-            return File("", "", party.emblemName + ".jpeg");
+            return File(new System.IO.MemoryStream(), "image/jpeg", (party == null ? "image" : party.emblemName) + ".jpeg");
         }
        
     } //Controller
