@@ -72,6 +72,7 @@ namespace OBNENO.Tests
                 }
                 Thread.Sleep(500);
             }
+            Dispose();
             throw new InvalidOperationException("OBNENO did not start: " + File.ReadAllText(Path.Combine(WebRoot, "start.log")));
         }
 
