@@ -521,9 +521,9 @@ namespace OBNENO.Areas.eMode.Controllers
                     {
                         CollectedVote vote = new CollectedVote()
                         {
-                            boxID=(Session["user"] as StationSupervisor).boxid,
+                            boxID=box,
                             isOffline=true,
-                            candidateType=Cache.GetStep(currentstep).candidateTypeID
+                            candidateType=type
                         };
                         if (item.isParty)
                             vote.partyID=item.ID;
