@@ -2,12 +2,12 @@
 # Starts OBNENO on http://127.0.0.1:${PORT:-8080}/ : installs what it needs, builds, creates the database from the
 # T-SQL scripts when it is missing, sets up the printer stand-in (CUPS' PDF queue) and runs fastcgi-mono-server4
 # behind nginx until stopped.
-#   PORT (8080), FCGI_PORT (PORT+1000), WEBROOT (002_OBNENO/src), NO_BUILD=1 skips the build.
+#   PORT (8080), FCGI_PORT (PORT+1000), WEBROOT (OBNENO/src), NO_BUILD=1 skips the build.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 PORT=${PORT:-8080}
 FCGI_PORT=${FCGI_PORT:-$((PORT + 1000))}
-WEBROOT=$(cd "${WEBROOT:-$here/002_OBNENO/src}" && pwd)
+WEBROOT=$(cd "${WEBROOT:-$here/OBNENO/src}" && pwd)
 RUN_DIR=${RUN_DIR:-/tmp/obneno-$PORT}
 
 "$here/setup.sh"

@@ -44,7 +44,7 @@ namespace OBNENO.Tests
             WebRoot = Path.Combine(Path.GetTempPath(), "obneno-test-" + port);
             if (Directory.Exists(WebRoot))
                 Directory.Delete(WebRoot, true);
-            CopyTree(Path.Combine(Root, "002_OBNENO", "src"), WebRoot);
+            CopyTree(Path.Combine(Root, "OBNENO", "src"), WebRoot);
             File.Delete(Path.Combine(WebRoot, "App_Data", "OBNENO.db"));
             if (sql != null)
             {
