@@ -17,7 +17,7 @@ namespace OBNENO
             // The application lock keeps other requests from reading half-written entries while
             // they are rebuilt; UnLock only runs if nothing in between throws.
             Extensions.Current.Application.Lock();
-            if (Utilities.getAppMode() == 1)
+            if (Utilities.getAppMode() == Constants.APPL_MODE_ELECTION)
             {
                 DBDataContext dbContext = new DBDataContext();
                 Election election = dbContext.Elections.FirstOrDefault(d => d.isActive);

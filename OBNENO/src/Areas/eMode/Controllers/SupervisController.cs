@@ -137,7 +137,7 @@ namespace OBNENO.Areas.eMode.Controllers
                             string code = ESecurity.HashCode.generateCode(resultUser.voterIdentityNumber, resultVoter.TCK, resultUser.password);
                             printer.print(code, resultVoter.TCK);
 
-                            resultVoter.voteStatus=4;
+                            resultVoter.voteStatus=Constants.VOTE_STATUS_ONLINE_READY;
                             datacontext.SubmitChanges();
 
                             ShowStatus.AddSuccessMessage(TempData, "Kullanıcı Oyunu Çevrimiçi olarak kullanacak. Kullanılacak Güvenlik Kodu Yazıcıya Gonderildi.");
@@ -149,7 +149,7 @@ namespace OBNENO.Areas.eMode.Controllers
                             PageFlowControl.setNextPages(list);
                             return RedirectToAction("ElectOptions");
                         }
-                        else if (resultVoter.voteStatus==2 || resultVoter.voteStatus==4)
+                        else if (resultVoter.voteStatus==Constants.VOTE_STATUS_OFFLINE_READY || resultVoter.voteStatus==Constants.VOTE_STATUS_ONLINE_READY)
                         {
                             ShowStatus.AddInfoMessage(TempData, "Kullanıcı Oy Kullanma Talebinde Bulunmuştur ve Oy Kullanmak Üzeredir.");
                             list = new ArrayList();
@@ -159,7 +159,7 @@ namespace OBNENO.Areas.eMode.Controllers
                             PageFlowControl.setNextPages(list);
                             return RedirectToAction("ElectOptions");
                         }
-                        else if (resultVoter.voteStatus==6 || resultVoter.voteStatus==3 || resultVoter.voteStatus==5)
+                        else if (resultVoter.voteStatus==Constants.VOTE_STATUS_ONLINE_SUCCESS || resultVoter.voteStatus==Constants.VOTE_STATUS_OFFLINE_SUCCESS || resultVoter.voteStatus==Constants.VOTE_STATUS_ONLINE_PARTIAL)
                         {
                             ShowStatus.AddErrorMessage(TempData, "Kullanıcı Oyunu Kullanmıştır. Tekrar Kullanamaz.");
                             list = new ArrayList();
@@ -184,7 +184,7 @@ namespace OBNENO.Areas.eMode.Controllers
                         }
                         if (resultVoter.voteStatus==null)
                         {
-                            resultVoter.voteStatus=3;
+                            resultVoter.voteStatus=Constants.VOTE_STATUS_OFFLINE_SUCCESS;
                             datacontext.SubmitChanges();
                             ShowStatus.AddSuccessMessage(TempData, "Seçmen Oyunu Sandıklarda kullanacak. Sandık Sırasına Geçmesi Gerekir.");
 
@@ -195,7 +195,7 @@ namespace OBNENO.Areas.eMode.Controllers
                             PageFlowControl.setNextPages(list);
                             return RedirectToAction("ElectOptions");
                         }
-                        else if (resultVoter.voteStatus==2 || resultVoter.voteStatus==4)
+                        else if (resultVoter.voteStatus==Constants.VOTE_STATUS_OFFLINE_READY || resultVoter.voteStatus==Constants.VOTE_STATUS_ONLINE_READY)
                         {
                             ShowStatus.AddInfoMessage(TempData, "Seçmen Oy Kullanma Talebinde Bulunmuştur ve Oy Kullanmak Üzeredir.");
 
@@ -206,7 +206,7 @@ namespace OBNENO.Areas.eMode.Controllers
                             PageFlowControl.setNextPages(list);
                             return RedirectToAction("ElectOptions");
                         }
-                        else if (resultVoter.voteStatus==6 || resultVoter.voteStatus==3 || resultVoter.voteStatus==5)
+                        else if (resultVoter.voteStatus==Constants.VOTE_STATUS_ONLINE_SUCCESS || resultVoter.voteStatus==Constants.VOTE_STATUS_OFFLINE_SUCCESS || resultVoter.voteStatus==Constants.VOTE_STATUS_ONLINE_PARTIAL)
                         {
                             ShowStatus.AddErrorMessage(TempData, "Seçmen Oyunu Kullanmıştır. Tekrar Kullanamaz.");
 
@@ -325,7 +325,7 @@ namespace OBNENO.Areas.eMode.Controllers
                 var datacontext = new DBDataContext();
                 var userobj = (StationSupervisor)Session["user"];
                 int box = userobj.boxid;
-                var query = datacontext.Voters.Where(d => d.boxID==box && d.voteStatus==2);
+                var query = datacontext.Voters.Where(d => d.boxID==box && d.voteStatus==Constants.VOTE_STATUS_OFFLINE_READY);
 
                 ArrayList arr = new ArrayList();
                 arr.Add("ElectOptions");
@@ -360,11 +360,11 @@ namespace OBNENO.Areas.eMode.Controllers
                     var userobj = (StationSupervisor)Session["user"];
                     int box = userobj.boxid;
                     var result = datacontext.Voters.FirstOrDefault(d => d.TCK==tck && d.boxID==box
-                        && d.voteStatus==2);
+                        && d.voteStatus==Constants.VOTE_STATUS_OFFLINE_READY);
 
                     if (result!=null)
                     {
-                        result.voteStatus=3;
+                        result.voteStatus=Constants.VOTE_STATUS_OFFLINE_SUCCESS;
                         datacontext.SubmitChanges();
 
                         list=new ArrayList();
@@ -373,7 +373,7 @@ namespace OBNENO.Areas.eMode.Controllers
                         PageFlowControl.setNextPages(list);
                         ShowStatus.AddSuccessMessage(ViewData, "Secmen sandik oylama islemi tamamlandi!");
 
-                        var query = datacontext.Voters.Where(d => d.boxID==box && d.voteStatus==2);
+                        var query = datacontext.Voters.Where(d => d.boxID==box && d.voteStatus==Constants.VOTE_STATUS_OFFLINE_READY);
                         return View(query);
                     }
                     else
@@ -381,7 +381,7 @@ namespace OBNENO.Areas.eMode.Controllers
                         ShowStatus.AddErrorMessage(ViewData, "Secmen Sandik onaylama durumunda bulunmamistir!");
                         PageFlowControl.setNextPages(new ArrayList { "ElectOptions", "Offvoteapproval" });
 
-                        var query = datacontext.Voters.Where(d => d.boxID==box && d.voteStatus==2);
+                        var query = datacontext.Voters.Where(d => d.boxID==box && d.voteStatus==Constants.VOTE_STATUS_OFFLINE_READY);
                         return View(query);
                     }
 

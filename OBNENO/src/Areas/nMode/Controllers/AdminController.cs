@@ -521,7 +521,7 @@ namespace OBNENO.Areas.nMode.Controllers
                 {
                     switch (cType.regionTypeID)
                     {
-                        case 2: //ili
+                        case Constants.REGIONTYPE_CITY: //ili
                             {
                                 if (c.cityID == 0)
                                     ModelState.AddModelError("cityID", "Belirtilen Aday Türü için İl seçmeniz gerekmektedir");
@@ -531,7 +531,7 @@ namespace OBNENO.Areas.nMode.Controllers
                                 c.mahalleID = 0;
                                 break;
                             }
-                        case 3: //ilçe
+                        case Constants.REGIONTYPE_DISTRICT: //ilçe
                             {
                                 if (c.districtID == 0)
                                     ModelState.AddModelError("districtID", "Belirtilen Aday Türü için İlçe seçmeniz gerekmektedir");
@@ -540,7 +540,7 @@ namespace OBNENO.Areas.nMode.Controllers
                                 c.mahalleID = 0;
                                 break;
                             }
-                        case 4: //belde
+                        case Constants.REGIONTYPE_TOWN: //belde
                             {
                                 if (c.townID == 0)
                                     ModelState.AddModelError("townID", "Belirtilen Aday Türü için Belde seçmeniz gerekmektedir");
@@ -548,7 +548,7 @@ namespace OBNENO.Areas.nMode.Controllers
                                 c.mahalleID = 0;
                                 break;
                             }
-                        case 5:
+                        case Constants.REGIONTYPE_MAHALLE:
                             {
                                 if (c.mahalleID == 0)
                                     ModelState.AddModelError("mahalleID", "Belirtilen Aday Türü için Mahalle seçmeniz gerekmektedir");
@@ -654,7 +654,7 @@ namespace OBNENO.Areas.nMode.Controllers
                 {
                     switch (cType.regionTypeID)
                     {
-                        case 2: //ili
+                        case Constants.REGIONTYPE_CITY: //ili
                             {
                                 if (dbC.cityID == 0)
                                     ModelState.AddModelError("cityID", "Belirtilen Aday Türü için İl seçmeniz gerekmektedir");
@@ -664,7 +664,7 @@ namespace OBNENO.Areas.nMode.Controllers
                                 dbC.mahalleID = 0;
                                 break;
                             }
-                        case 3: //ilçe
+                        case Constants.REGIONTYPE_DISTRICT: //ilçe
                             {
                                 if (dbC.districtID == 0)
                                     ModelState.AddModelError("districtID", "Belirtilen Aday Türü için İlçe seçmeniz gerekmektedir");
@@ -673,7 +673,7 @@ namespace OBNENO.Areas.nMode.Controllers
                                 dbC.mahalleID = 0;
                                 break;
                             }
-                        case 4: //belde
+                        case Constants.REGIONTYPE_TOWN: //belde
                             {
                                 if (dbC.townID == 0)
                                     ModelState.AddModelError("townID", "Belirtilen Aday Türü için Belde seçmeniz gerekmektedir");
@@ -681,7 +681,7 @@ namespace OBNENO.Areas.nMode.Controllers
                                 dbC.mahalleID = 0;
                                 break;
                             }
-                        case 5:
+                        case Constants.REGIONTYPE_MAHALLE:
                             {
                                 if (dbC.mahalleID == 0)
                                     ModelState.AddModelError("mahalleID", "Belirtilen Aday Türü için Mahalle seçmeniz gerekmektedir");
@@ -774,7 +774,7 @@ namespace OBNENO.Areas.nMode.Controllers
         {
             if (operation == "Approve")
             {
-                if (contentId != null && db.Users.First(d => d.TCK == contentId[0]).Status == 0)
+                if (contentId != null && db.Users.First(d => d.TCK == contentId[0]).Status == Constants.USER_STATUS_PASSIVE)
                     return RedirectToAction("UserApprove", new { id = contentId[0] });
             }
             else if (operation == "Deny" && contentId != null && contentId.Length > 0)
@@ -784,7 +784,7 @@ namespace OBNENO.Areas.nMode.Controllers
                     for (int i = 0; i < contentId.Length; i++)
                     {
                         var q = db.Users.First(d => d.TCK == contentId[i]);
-                        if (q.Status == 0)
+                        if (q.Status == Constants.USER_STATUS_PASSIVE)
                             q.Status = (int)UserStatus.Rejected;
                     }
                     db.SubmitChanges();
