@@ -30,7 +30,7 @@ namespace ESecurity
             byte[] digest;
             using (HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes(password)))
                 digest = hmac.ComputeHash(Encoding.UTF8.GetBytes(vin + TCK));
-            StringBuilder builder = new System.Text.StringBuilder();
+            StringBuilder builder = new StringBuilder();
             for (int i = 0; i < 8; i++)
             {
                 if (i % 3 == 2)

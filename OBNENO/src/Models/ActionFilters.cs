@@ -12,11 +12,8 @@ namespace OBNENO.Models
 
         public override void OnActionExecuting(ActionExecutingContext filterContext)
         {
-            System.Web.HttpSessionStateBase session = filterContext.HttpContext.Session;
             if (!Extensions.User.isLogon())
             {
-                String url = filterContext.HttpContext.Request.Url.AbsolutePath;
-                String returnUrl = String.Format("?ReturnUrl={0}", url);
                 try
                 {
                     filterContext.Result = new RedirectResult(Extensions.Url.RootUrl + "/eMode/User/Logon");

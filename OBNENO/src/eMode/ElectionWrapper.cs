@@ -21,8 +21,7 @@ namespace OBNENO.eMode
       /// </summary>
       public CandidatePartyW GetCandidateByValue(int value)
       {
-          CandidatePartyW a = candidates.FirstOrDefault(d => d.valueID == value);
-          return a;
+          return candidates.FirstOrDefault(d => d.valueID == value);
       }
 
        

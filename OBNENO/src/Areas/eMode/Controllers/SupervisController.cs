@@ -249,9 +249,9 @@ namespace OBNENO.Areas.eMode.Controllers
                 int d = SecureNext(64, 91);
                 int e = SecureNext(64, 91);
 
-                string code = Convert.ToChar(Convert.ToInt32(a))
-                    + ""+d%10+""+Convert.ToChar(Convert.ToInt32(b))
-                    +""+e%10+""+Convert.ToChar(Convert.ToInt32(c))+"";
+                string code = Convert.ToChar(a)
+                    + ""+d%10+""+Convert.ToChar(b)
+                    +""+e%10+""+Convert.ToChar(c)+"";
 
                 x.hashcode = code;
                 x.starttime=DateTime.Now;
@@ -457,7 +457,7 @@ namespace OBNENO.Areas.eMode.Controllers
                 else
                 {
                     var count1 = db.Voters.Count(d => d.boxID==(Session["user"] as StationSupervisor).boxid
-                        && (((int?)d.voteStatus) ?? -1)==3);
+                        && d.voteStatus==Constants.VOTE_STATUS_OFFLINE_SUCCESS);
 
                     int count2 = 0;
                     foreach (CandidatePartyW item in wrapper.candidates)

@@ -278,7 +278,7 @@ namespace OBNENO.Areas.nMode.Controllers
                             p.emblemName = file.FileName;
                             var fileLenght = file.ContentLength;
                             var bytes = new byte[fileLenght];
-                            var bytesRead = file.InputStream.Read(bytes, 0, fileLenght);
+                            file.InputStream.Read(bytes, 0, fileLenght);
                             p.emblem = bytes;
                             break;
                         }
@@ -355,7 +355,7 @@ namespace OBNENO.Areas.nMode.Controllers
                             dbP.emblemName = file.FileName;
                             var fileLenght = file.ContentLength;
                             var bytes = new byte[fileLenght];
-                            var bytesRead = file.InputStream.Read(bytes, 0, fileLenght);
+                            file.InputStream.Read(bytes, 0, fileLenght);
                             dbP.emblem = bytes;
                             break;
                         }
@@ -576,7 +576,7 @@ namespace OBNENO.Areas.nMode.Controllers
                             c.imageName = file.FileName;
                             var fileLenght = file.ContentLength;
                             var bytes = new byte[fileLenght];
-                            var bytesRead = file.InputStream.Read(bytes, 0, fileLenght);
+                            file.InputStream.Read(bytes, 0, fileLenght);
                             c.image = bytes;
                             break;
                         }
@@ -701,7 +701,7 @@ namespace OBNENO.Areas.nMode.Controllers
                             dbC.imageName = file.FileName;
                             var fileLenght = file.ContentLength;
                             var bytes = new byte[fileLenght];
-                            var bytesRead = file.InputStream.Read(bytes, 0, fileLenght);
+                            file.InputStream.Read(bytes, 0, fileLenght);
                             dbC.image = bytes;
                             break;
                         }
@@ -785,7 +785,7 @@ namespace OBNENO.Areas.nMode.Controllers
                     {
                         var q = db.Users.First(d => d.TCK == contentId[i]);
                         if (q.Status == Constants.USER_STATUS_PASSIVE)
-                            q.Status = (int)UserStatus.Rejected;
+                            q.Status = UserStatus.Rejected;
                     }
                     db.SubmitChanges();
                     ShowStatus.AddSuccessMessage(TempData, "Reddetme İşlemi Başarıyla Gerçekleşti");
@@ -855,7 +855,7 @@ namespace OBNENO.Areas.nMode.Controllers
             try
             {
                 q.voterIdentityNumber = vin;
-                q.Status = (int)UserStatus.Approved;
+                q.Status = UserStatus.Approved;
                 q.password = OBNENO.Extensions.Security.ConvertToMD5("123qwe");
                 db.SubmitChanges();
                 ShowStatus.AddSuccessMessage(TempData, "Onaylama İşlemi Başarıyla Gerçekleşti");
