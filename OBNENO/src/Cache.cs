@@ -51,9 +51,9 @@ namespace OBNENO
         /// <summary>
         /// Returns null when no step has that number, for example step 0 or any step past MaxStep.
         /// </summary>
-        public static StepWrapper GetStep(int x)
+        public static StepWrapper GetStep(int stepID)
         {
-            return (Extensions.Current.Application["Steps"] as List<StepWrapper>).FirstOrDefault(d => d.stepID == x);
+            return (Extensions.Current.Application["Steps"] as List<StepWrapper>).FirstOrDefault(d => d.stepID == stepID);
         }
 
         public static int GetMaxStep()

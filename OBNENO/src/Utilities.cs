@@ -78,9 +78,9 @@ namespace OBNENO
                 result.Append(string.Format("<select id = '{0}' name = '{1}' onchange='{2}()'>", name, name,onchange));
             result.Append("<option value ='0'>Lütfen Seçiniz...</option>");
             DBDataContext db = new DBDataContext();
-            var electionTypes = from d in db.Elections
+            var elections = from d in db.Elections
                                 select d;
-            foreach (var e in electionTypes)
+            foreach (var e in elections)
             {
                 if (e.id == selected)
                     result.Append(string.Format("<option value = {0} selected='selected'>{1}</option>", e.id, HttpUtility.HtmlEncode(e.ElectionType1.name)));

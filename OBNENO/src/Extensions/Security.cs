@@ -11,19 +11,19 @@ namespace OBNENO.Extensions
     {
         public static string ConvertToMD5(this string sPASSWORD)
         {
-            MD5CryptoServiceProvider mDesEnryption = new MD5CryptoServiceProvider();
+            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
 
             byte[] buffer = Encoding.UTF8.GetBytes(sPASSWORD);
 
-            buffer = mDesEnryption.ComputeHash(buffer);
+            buffer = md5.ComputeHash(buffer);
 
-            StringBuilder test = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             foreach (byte b in buffer)
             {
-                test.Append(b.ToString("x2").ToLower());
+                builder.Append(b.ToString("x2").ToLower());
             }
 
-            return test.ToString();
+            return builder.ToString();
 
         }
 

@@ -53,65 +53,65 @@ namespace OBNENO.ToolBox
         /// </summary>
         public ToolBoxContainer Add(ToolBoxItem item ,string url,bool toShow)
         {
-            ToolBoxItemSetting tTobx = null;
-            // An enum value without a case leaves tTobx null, and the null is still added, so
+            ToolBoxItemSetting setting = null;
+            // An enum value without a case leaves setting null, and the null is still added, so
             // Render would then throw on item.show.
             switch (item)
             {
                 case ToolBoxItem.Close:
                     if (string.IsNullOrEmpty(url))
                         url = "../Index";
-                    tTobx = new ToolBoxItemSetting("Close", "lnkClose", url, toShow);
+                    setting = new ToolBoxItemSetting("Close", "lnkClose", url, toShow);
                     break;
                 case ToolBoxItem.Create:
-                    tTobx = new ToolBoxItemSetting("Create", "lnkCreate", url, toShow);
+                    setting = new ToolBoxItemSetting("Create", "lnkCreate", url, toShow);
                     break;
                 case ToolBoxItem.Delete:
-                    tTobx = new ToolBoxItemSetting("Delete", "lnkDeleteBox", url, toShow);
+                    setting = new ToolBoxItemSetting("Delete", "lnkDeleteBox", url, toShow);
                     break;
                 case ToolBoxItem.Details:
-                    tTobx = new ToolBoxItemSetting("Details", "lnkDetails", url, toShow);
+                    setting = new ToolBoxItemSetting("Details", "lnkDetails", url, toShow);
                     break;
                 case ToolBoxItem.Edit:
-                    tTobx = new ToolBoxItemSetting("Edit", "lnkEdit", url, toShow);
+                    setting = new ToolBoxItemSetting("Edit", "lnkEdit", url, toShow);
                     break;
                 case ToolBoxItem.Help:
-                    tTobx = new ToolBoxItemSetting("Help", "lnkHelp", url, toShow);
+                    setting = new ToolBoxItemSetting("Help", "lnkHelp", url, toShow);
                     break;
                 case ToolBoxItem.Print:
-                    tTobx = new ToolBoxItemSetting("Print", "lnkPrint", url, toShow);
+                    setting = new ToolBoxItemSetting("Print", "lnkPrint", url, toShow);
                     break;
                 case ToolBoxItem.Save:
-                    tTobx = new ToolBoxItemSetting("Save", "lnkSave", url, toShow);
+                    setting = new ToolBoxItemSetting("Save", "lnkSave", url, toShow);
                     break;
                 case ToolBoxItem.Search:
-                    tTobx = new ToolBoxItemSetting("Search", "lnkSearch", url, toShow);
+                    setting = new ToolBoxItemSetting("Search", "lnkSearch", url, toShow);
                     break;
                 case ToolBoxItem.Report:
-                    tTobx = new ToolBoxItemSetting("Report", "lnkReport", url, toShow);
+                    setting = new ToolBoxItemSetting("Report", "lnkReport", url, toShow);
                     break;
                 case ToolBoxItem.Approve:
-                    tTobx = new ToolBoxItemSetting("Approve", "lnkApprove", url, toShow);
+                    setting = new ToolBoxItemSetting("Approve", "lnkApprove", url, toShow);
                     break;
                 case ToolBoxItem.Finish:
-                    tTobx = new ToolBoxItemSetting("Finish", "lnkFinish", url, toShow);
+                    setting = new ToolBoxItemSetting("Finish", "lnkFinish", url, toShow);
                     break;
                 case ToolBoxItem.Deny:
-                    tTobx = new ToolBoxItemSetting("Deny", "lnkDeny", url, toShow);
+                    setting = new ToolBoxItemSetting("Deny", "lnkDeny", url, toShow);
                     break;
                 case ToolBoxItem.ExportToExel:
-                    tTobx = new ToolBoxItemSetting("ExportToExel", "lnkExcel", url, toShow);
+                    setting = new ToolBoxItemSetting("ExportToExel", "lnkExcel", url, toShow);
                     break;
                 case ToolBoxItem.PrintSubmit:
                     // Shares the Print icon class but submits "PrintSubmit" as its operation name.
-                    tTobx = new ToolBoxItemSetting("PrintSubmit", "lnkPrint", url, toShow);
+                    setting = new ToolBoxItemSetting("PrintSubmit", "lnkPrint", url, toShow);
                     break;
                 case ToolBoxItem.Continue:
-                    tTobx = new ToolBoxItemSetting("Continue", "lnkContinue", url, toShow);
+                    setting = new ToolBoxItemSetting("Continue", "lnkContinue", url, toShow);
                     break;
             }
 
-            container.Add(tTobx);
+            container.Add(setting);
             return this;
         }
 

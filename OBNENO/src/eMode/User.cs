@@ -25,8 +25,8 @@ namespace OBNENO.eMode
 
             if (usr.password == pass)
             {
-                string tTCK = HashCode.generateCode(vin, usr.TCK, pass);
-                if (tTCK != encryptCode)
+                string securityCode = HashCode.generateCode(vin, usr.TCK, pass);
+                if (securityCode != encryptCode)
                 {
                     errorMessage = "Girilen Güvenlik Şifresi Hatalı!";
                     return false;

@@ -239,9 +239,9 @@ namespace OBNENO.Areas.eMode.Controllers
             if (Session["user"]!=null && PageFlowControl.isPossibleNextPage("Mobilehash"))
             {
                 DBDataContext datacontext = new DBDataContext();
-                SupervisorHash x = new SupervisorHash();
+                SupervisorHash supervisorHash = new SupervisorHash();
 
-                x.supervisorID = ((StationSupervisor)Session["user"]).supervisorID;
+                supervisorHash.supervisorID = ((StationSupervisor)Session["user"]).supervisorID;
 
                 int a = SecureNext(64, 91);
                 int b = SecureNext(64, 91);
@@ -253,12 +253,12 @@ namespace OBNENO.Areas.eMode.Controllers
                     + ""+d%10+""+Convert.ToChar(b)
                     +""+e%10+""+Convert.ToChar(c)+"";
 
-                x.hashcode = code;
-                x.starttime=DateTime.Now;
-                x.endtime=DateTime.Now.AddSeconds(120);
+                supervisorHash.hashcode = code;
+                supervisorHash.starttime=DateTime.Now;
+                supervisorHash.endtime=DateTime.Now.AddSeconds(120);
 
                 TempData["code"] = code;
-                datacontext.SupervisorHashes.InsertOnSubmit(x);
+                datacontext.SupervisorHashes.InsertOnSubmit(supervisorHash);
                 datacontext.SubmitChanges();
 
                 return View("Mobilehash");
@@ -456,10 +456,10 @@ namespace OBNENO.Areas.eMode.Controllers
                 }
                 else
                 {
-                    var count1 = db.Voters.Count(d => d.boxID==(Session["user"] as StationSupervisor).boxid
+                    var usedVoteCount = db.Voters.Count(d => d.boxID==(Session["user"] as StationSupervisor).boxid
                         && d.voteStatus==Constants.VOTE_STATUS_OFFLINE_SUCCESS);
 
-                    int count2 = 0;
+                    int enteredVoteCount = 0;
                     foreach (CandidatePartyW item in wrapper.candidates)
                     {
                         if (!int.TryParse(collection["candidate"+item.valueID], out item.voteCount) || item.voteCount<0)
@@ -467,10 +467,10 @@ namespace OBNENO.Areas.eMode.Controllers
                             ShowStatus.AddErrorMessage(TempData, "Her aday için sıfır ya da daha büyük bir oy sayısı girilmelidir.");
                             return View();
                         }
-                        count2+=item.voteCount;
+                        enteredVoteCount+=item.voteCount;
                     }
                     Session["Candidates"] = wrapper;
-                    if (count1<count2)
+                    if (usedVoteCount<enteredVoteCount)
                     {
                         ShowStatus.AddErrorMessage(TempData, "Girilen Oyların Sayısı Kullanılan Oyların Sayısından fazla olamaz.");
                         return View();

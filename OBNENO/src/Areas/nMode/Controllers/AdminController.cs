@@ -27,14 +27,14 @@ namespace OBNENO.Areas.nMode.Controllers
         [HttpPost]
         public ActionResult Login(string vin, string password)
         {
-            var NError = "";
-            if (OBNENO.nMode.User.Login(vin, password, out NError))
+            var errorMessage = "";
+            if (OBNENO.nMode.User.Login(vin, password, out errorMessage))
             {
                 return RedirectToAction("Index");
             }
             else
             {
-                ShowStatus.AddErrorMessage(ViewData, NError);
+                ShowStatus.AddErrorMessage(ViewData, errorMessage);
                 return View();
             }
         }
